@@ -6,6 +6,7 @@ using Mimic.Mock.Extents;
 using Mimic.Mock.Fakables;
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace Mimic.Mock.Example
 {
@@ -14,7 +15,7 @@ namespace Mimic.Mock.Example
     /// </summary>
     public static class Program
     {
-        public static async System.Threading.Tasks.Task Main()
+        public static async Task Main()
         {
             using (var provider = new ServiceCollection()
                 .AddLogging(builder => builder.AddConsole())
