@@ -1,7 +1,6 @@
 using Mimic.Abstractions.Models.Dto;
 using Mimic.Mock.Fakables;
 using System;
-using System.Linq;
 using Xunit;
 
 namespace Mimic.Mock.Tests
