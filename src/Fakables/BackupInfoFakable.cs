@@ -21,28 +21,28 @@ namespace Mimic.Mock.Fakables
 
             faker.RuleFor(m => m.RunningState, f => f.Random.Enum<ERunningStateBackupWorker>());
             // Without a date the start falls back to the current UTC time.
-            var dateBaase = dateTime ?? DateTime.UtcNow;
+            var dateBase = dateTime ?? DateTime.UtcNow;
 
             var faker2 = new Faker("en");
             // Drawn once per faker, so every record from this faker gets the same duration under
             // 24 hours.
             var timeBack = faker2.Date.Timespan(TimeSpan.FromHours(24));
 
-            faker.RuleFor(m => m.StartTicks, f => dateBaase.Ticks);
-            faker.RuleFor(m => m.StopTicks, f => dateBaase.Add(timeBack).Ticks);
+            faker.RuleFor(m => m.StartTicks, f => dateBase.Ticks);
+            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(timeBack).Ticks);
 
             // Between 1 and 10 step results, each starting at the same base date.
             faker.RuleFor(m => m.FileInfoResults, f => f.Make(f.Random.Int(1, 10), () => 
             {
-                return MakeFileInfoResult(dateBaase);
+                return MakeFileInfoResult(dateBase);
             }));
 
             return faker;
         }
 
-        private BackupStepResult MakeFileInfoResult(DateTime dateBaase)
+        private BackupStepResult MakeFileInfoResult(DateTime dateBase)
         {
-            return new BackupStepResultFakable().GetModelFaker(dateBaase).Generate();
+            return new BackupStepResultFakable().GetModelFaker(dateBase).Generate();
         }
     }
 }

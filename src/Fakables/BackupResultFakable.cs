@@ -18,28 +18,28 @@ namespace Mimic.Mock.Fakables
             faker.RuleFor(m => m.Identifiant, f => Guid.NewGuid().ToString());
             faker.RuleFor(m => m.ErrorState, f => f.Random.Enum<EErrorState>());
 
-            var dateBaase = dateTime ?? DateTime.UtcNow;
+            var dateBase = dateTime ?? DateTime.UtcNow;
 
             var faker2 = new Faker("en");
             // One duration up to 24 hours, shared by all results generated from this faker.
             var timeBack = faker2.Date.Timespan(TimeSpan.FromHours(24));
 
-            faker.RuleFor(m => m.StartTicks, f => dateBaase.Ticks);
-            faker.RuleFor(m => m.StopTicks, f => dateBaase.Add(timeBack).Ticks);
+            faker.RuleFor(m => m.StartTicks, f => dateBase.Ticks);
+            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(timeBack).Ticks);
 
             // 1 to 10 step results, all starting at the result's own start date.
             faker.RuleFor(m => m.BackupStepResults, f => f.Make(f.Random.Int(1, 10), () =>
             {
-                return MakeFileInfoResult(dateBaase);
+                return MakeFileInfoResult(dateBase);
             }));
 
 
             return faker;
         }
 
-        private BackupStepResult MakeFileInfoResult(DateTime dateBaase)
+        private BackupStepResult MakeFileInfoResult(DateTime dateBase)
         {
-            return new BackupStepResultFakable().GetModelFaker(dateBaase).Generate();
+            return new BackupStepResultFakable().GetModelFaker(dateBase).Generate();
         }
     }
 }

@@ -21,15 +21,15 @@ namespace Mimic.Mock.Fakables
             faker.RuleFor(m => m.ErrorState, f => f.Random.Enum<EErrorState>());
             faker.RuleFor(m => m.BackupType, f => f.Random.Enum<EBackupType>());
 
-            var dateBaase = dateTime ?? DateTime.UtcNow;
+            var dateBase = dateTime ?? DateTime.UtcNow;
 
             var faker2 = new Faker("en");
             // Drawn once when the faker is built, so StopTicks minus StartTicks is fixed for this
             // faker.
             var timeBack = faker2.Date.Timespan(TimeSpan.FromHours(24));
 
-            faker.RuleFor(m => m.StartTicks, f => dateBaase.Ticks);
-            faker.RuleFor(m => m.StopTicks, f => dateBaase.Add(timeBack).Ticks);
+            faker.RuleFor(m => m.StartTicks, f => dateBase.Ticks);
+            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(timeBack).Ticks);
 
             return faker;
         }
