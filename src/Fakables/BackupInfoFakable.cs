@@ -23,24 +23,24 @@ namespace Mimic.Mock.Fakables
             // Without a date the start falls back to the current UTC time.
             var dateBase = dateTime ?? DateTime.UtcNow;
 
-            var faker2 = new Faker("en");
+            var dateFaker = new Faker("en");
             // Drawn once per faker, so every record from this faker gets the same duration under
             // 24 hours.
-            var timeBack = faker2.Date.Timespan(TimeSpan.FromHours(24));
+            var duration = dateFaker.Date.Timespan(TimeSpan.FromHours(24));
 
             faker.RuleFor(m => m.StartTicks, f => dateBase.Ticks);
-            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(timeBack).Ticks);
+            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(duration).Ticks);
 
             // Between 1 and 10 step results, each starting at the same base date.
             faker.RuleFor(m => m.FileInfoResults, f => f.Make(f.Random.Int(1, 10), () => 
             {
-                return MakeFileInfoResult(dateBase);
+                return MakeBackupStepResult(dateBase);
             }));
 
             return faker;
         }
 
-        private BackupStepResult MakeFileInfoResult(DateTime dateBase)
+        private BackupStepResult MakeBackupStepResult(DateTime dateBase)
         {
             return new BackupStepResultFakable().GetModelFaker(dateBase).Generate();
         }

@@ -20,24 +20,24 @@ namespace Mimic.Mock.Fakables
 
             var dateBase = dateTime ?? DateTime.UtcNow;
 
-            var faker2 = new Faker("en");
+            var dateFaker = new Faker("en");
             // One duration up to 24 hours, shared by all results generated from this faker.
-            var timeBack = faker2.Date.Timespan(TimeSpan.FromHours(24));
+            var duration = dateFaker.Date.Timespan(TimeSpan.FromHours(24));
 
             faker.RuleFor(m => m.StartTicks, f => dateBase.Ticks);
-            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(timeBack).Ticks);
+            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(duration).Ticks);
 
             // 1 to 10 step results, all starting at the result's own start date.
             faker.RuleFor(m => m.BackupStepResults, f => f.Make(f.Random.Int(1, 10), () =>
             {
-                return MakeFileInfoResult(dateBase);
+                return MakeBackupStepResult(dateBase);
             }));
 
 
             return faker;
         }
 
-        private BackupStepResult MakeFileInfoResult(DateTime dateBase)
+        private BackupStepResult MakeBackupStepResult(DateTime dateBase)
         {
             return new BackupStepResultFakable().GetModelFaker(dateBase).Generate();
         }

@@ -23,13 +23,13 @@ namespace Mimic.Mock.Fakables
 
             var dateBase = dateTime ?? DateTime.UtcNow;
 
-            var faker2 = new Faker("en");
+            var dateFaker = new Faker("en");
             // Drawn once when the faker is built, so StopTicks minus StartTicks is fixed for this
             // faker.
-            var timeBack = faker2.Date.Timespan(TimeSpan.FromHours(24));
+            var duration = dateFaker.Date.Timespan(TimeSpan.FromHours(24));
 
             faker.RuleFor(m => m.StartTicks, f => dateBase.Ticks);
-            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(timeBack).Ticks);
+            faker.RuleFor(m => m.StopTicks, f => dateBase.Add(duration).Ticks);
 
             return faker;
         }

@@ -17,14 +17,14 @@ namespace Mimic.Mock.Fakables
 
             TFaker fakable = new TFaker();
 
-            var faker2 = new Bogus.Faker("en");
+            var dateFaker = new Bogus.Faker("en");
             // The range runs from midnight to 23:59:59 UTC today.
-            var dateFake = faker2.Date.Between(DateTime.UtcNow.Date,
+            var dateFake = dateFaker.Date.Between(DateTime.UtcNow.Date,
                                             DateTime.UtcNow.Date.AddDays(1).AddSeconds(-1));
 
-            var backupInfoFaker = fakable.GetModelFaker(dateFake);
+            var modelFaker = fakable.GetModelFaker(dateFake);
 
-            return backupInfoFaker.Generate();
+            return modelFaker.Generate();
         }
 
         /// <summary>
@@ -39,8 +39,8 @@ namespace Mimic.Mock.Fakables
 
             TFaker fakable = new TFaker();
 
-            var faker2 = new Bogus.Faker("en");
-            var dateFake = faker2.Date.Between(DateTime.UtcNow.Date,
+            var dateFaker = new Bogus.Faker("en");
+            var dateFake = dateFaker.Date.Between(DateTime.UtcNow.Date,
                                 DateTime.UtcNow.Date.AddDays(1).AddSeconds(-1));
 
 
@@ -53,8 +53,8 @@ namespace Mimic.Mock.Fakables
                 // the same time of day.
                 var date = dateFake.AddDays(-i);
 
-                var backupInfoFaker = fakable.GetModelFaker(date);
-                lst.Add(backupInfoFaker.Generate());
+                var modelFaker = fakable.GetModelFaker(date);
+                lst.Add(modelFaker.Generate());
             }
 
             return lst;
