@@ -14,7 +14,7 @@ namespace Mimic.Mock.Fakables
         {
             var faker = new Faker<BackupStepResult>();
 
-            faker.RuleFor(m => m.FileName, f => $"{f.System.FileName()}");
+            faker.RuleFor(m => m.FileName, f => f.System.FileName());
             faker.RuleFor(m => m.Infos, f => f.Lorem.Sentence());
             // Size ranges from 1,000 bytes up to 25,000,000,000, which needs a long.
             faker.RuleFor(m => m.FileSize, f => f.Random.Long(1000, 25000000000));

@@ -4,12 +4,8 @@ using Mimic.Mock.Fakables;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;
-using System.Diagnostics.CodeAnalysis;
-using System.Runtime.CompilerServices;
-using System.Runtime.Intrinsics.Arm;
 using System.Text.Json;
 using System.Threading.Tasks;
-using System.Transactions;
 
 namespace Mimic.Mock.Services
 {
@@ -73,7 +69,6 @@ namespace Mimic.Mock.Services
 
         public async Task<BackupInfoMin> GetLastInfoBackup(string identifiantBackup)
         {
-            var faker = new Bogus.Faker();
             return FakeFactory.FakeOne<BackupInfoMin, BackupInfoMinFakable>();
         }
 
@@ -84,17 +79,17 @@ namespace Mimic.Mock.Services
         {
             // The label and JSON are joined with no separator, giving output like
             // RunningStatut{...}.
-            this.logger.Log(LogLevel.Information, $"RunningStatut" + JsonSerializer.Serialize(runningStateBackup));
+            this.logger.Log(LogLevel.Information, "RunningStatut" + JsonSerializer.Serialize(runningStateBackup));
         }
 
         public async Task SendBackupResult(BackupResult backupWorkerResult)
         {
-            this.logger.Log(LogLevel.Information, $"SendBackupResult" + JsonSerializer.Serialize(backupWorkerResult));
+            this.logger.Log(LogLevel.Information, "SendBackupResult" + JsonSerializer.Serialize(backupWorkerResult));
         }
 
         public async Task UpdateInfoBackupWorker(BackupWorkerInfo infoBackup)
         {
-            this.logger.Log(LogLevel.Information, $"UpdateInfoBackupWorker" + JsonSerializer.Serialize(infoBackup));
+            this.logger.Log(LogLevel.Information, "UpdateInfoBackupWorker" + JsonSerializer.Serialize(infoBackup));
         }
     }
 }
